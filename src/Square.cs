@@ -44,5 +44,6 @@ public class Square : MonoBehaviour
 			transform.localScale = Vector3.Lerp(to, from, time / duration);
 			yield return new WaitForEndOfFrame();
 		}
+		transform.localScale = from;
 	}
 }
